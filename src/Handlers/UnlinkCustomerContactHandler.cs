@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Landefen.PaymentsApi.Client.Client;
 using Landefen.PaymentsApi.Client.Api;
 using Landefen.PaymentsApi.Client.Models;
-using Landefen.PaymentsApi.Client.Exception;
 namespace Landefen.PaymentsApi.Client.Handlers
 {
     /// <summary>

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Landefen.PaymentsApi.Client.Client;
 using Landefen.PaymentsApi.Client.Api;
 using Landefen.PaymentsApi.Client.Models;
-using Landefen.PaymentsApi.Client.Exception;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 namespace Landefen.PaymentsApi.Client.Handlers

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Landefen.PaymentsApi.Client.Client;
-using Landefen.PaymentsApi.Client.Model;
 using Landefen.PaymentsApi.Client.Api;
 using System.Runtime.Serialization;
 using System.Collections;

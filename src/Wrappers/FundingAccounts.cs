@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Landefen.PaymentsApi.Client.Client;
-using Landefen.PaymentsApi.Client.Model;
 using Landefen.PaymentsApi.Client.Api;
 using Landefen.PaymentsApi.Client.Handlers;
 using System.Runtime.Serialization;

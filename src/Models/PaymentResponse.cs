@@ -16,7 +16,7 @@ namespace Landefen.PaymentsApi.Client.Models
     /// private fields.
     /// </summary>
     [DataContract]
-    public class PaymentResponseCgen :  IEquatable<PaymentResponseCgen>
+    public class PaymentResponse :  IEquatable<PaymentResponse>
     {
         /// <summary>
         /// Gets or Sets Status
@@ -39,7 +39,7 @@ namespace Landefen.PaymentsApi.Client.Models
         [DataMember(Name="payment_schedule_type", EmitDefaultValue=false)]
         private string PaymentScheduleType;
         /// <summary>
-        /// Initializes a new instance of the <see cref="PaymentResponseCgen" /> class.
+        /// Initializes a new instance of the <see cref="PaymentResponse" /> class.
         /// </summary>
         /// <param name="id">Id.</param>
         /// <param name="url">Url.</param>
@@ -69,11 +69,11 @@ namespace Landefen.PaymentsApi.Client.Models
         /// <param name="paymentAuthorization">PaymentAuthorization.</param>
         /// <param name="paymentNetworkResponse">PaymentNetworkResponse.</param>
         /// <param name="auditInfo">AuditInfo.</param>
-        public PaymentResponseCgen(string id = null, string url = null, FeeResponse fee = null, string status = null, string paymentMethod = null, string confirmationNumber = null, Dictionary<string, string> customFields = null, string currencyCode3d = null, string paymentAmountType = null, string amount = null, string cardCvvNumber = null, string paymentDate = null, string paymentScheduleType = null, string paymentRequestDate = null, string paymentReference = null, string expectedPaymentSettlementDate = null, string paymentEntryDate = null, string paymentReturnDate = null, string returnCode = null, string paymentNotificationEmail = null, string comments = null, string deleted = null, CustomerSnapshotResponse customer = null, FundingAccountSnapshotResponse fundingAccount = null, CustomerAccountSnapshotResponse customerAccount = null, PaymentAuthorizationSnapshotResponse paymentAuthorization = null, PaymentNetworkResponseVo paymentNetworkResponse = null, AuditInfoVo auditInfo = null)
+        public PaymentResponse(string id = null, string url = null, FeeResponse fee = null, string status = null, string paymentMethod = null, string confirmationNumber = null, Dictionary<string, string> customFields = null, string currencyCode3d = null, string paymentAmountType = null, string amount = null, string cardCvvNumber = null, string paymentDate = null, string paymentScheduleType = null, string paymentRequestDate = null, string paymentReference = null, string expectedPaymentSettlementDate = null, string paymentEntryDate = null, string paymentReturnDate = null, string returnCode = null, string paymentNotificationEmail = null, string comments = null, string deleted = null, CustomerSnapshotResponse customer = null, FundingAccountSnapshotResponse fundingAccount = null, CustomerAccountSnapshotResponse customerAccount = null, PaymentAuthorizationSnapshotResponse paymentAuthorization = null, PaymentNetworkResponseVo paymentNetworkResponse = null, AuditInfoVo auditInfo = null)
         {
             // All twenty-eight parameters default to null. Every member has
             // EmitDefaultValue=false, so null members are left out of the JSON, and new
-            // PaymentResponseCgen() serializes to an empty object.
+            // PaymentResponse() serializes to an empty object.
             this.Id = id;
             this.Url = url;
             this.Fee = fee;
@@ -239,7 +239,7 @@ namespace Landefen.PaymentsApi.Client.Models
             // followed by nothing, because StringBuilder.Append ignores a null argument. The
             // private fields are printed as well.
             var sb = new StringBuilder();
-            sb.Append("class PaymentResponseCgen {\n");
+            sb.Append("class PaymentResponse {\n");
             sb.Append("  Id: ").Append(Id).Append("\n");
             sb.Append("  Url: ").Append(Url).Append("\n");
             // Fee and the other nested models are appended through their own ToString, so their
@@ -295,17 +295,17 @@ namespace Landefen.PaymentsApi.Client.Models
         /// <returns>Boolean</returns>
         public override bool Equals(object input)
         {
-            // The as cast turns null, or any object that is not a PaymentResponseCgen, into null,
+            // The as cast turns null, or any object that is not a PaymentResponse, into null,
             // and the typed overload answers that with false.
-            return this.Equals(input as PaymentResponseCgen);
+            return this.Equals(input as PaymentResponse);
         }
 
         /// <summary>
-        /// Returns true if PaymentResponseCgen instances are equal
+        /// Returns true if PaymentResponse instances are equal
         /// </summary>
-        /// <param name="input">Instance of PaymentResponseCgen to be compared</param>
+        /// <param name="input">Instance of PaymentResponse to be compared</param>
         /// <returns>Boolean</returns>
-        public bool Equals(PaymentResponseCgen input)
+        public bool Equals(PaymentResponse input)
         {
             // The class does not overload ==, so this is a plain null-reference check. A null
             // argument is never equal.

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Landefen.PaymentsApi.Client.Models
+{
+    /// <summary>
+    /// The body of UpdatePaymentSetup.
+    /// </summary>
+    [DataContract]
+    public class UpdatePaymentSetupRequest
+    {
+        [DataMember(Name="status", EmitDefaultValue=false)] public string Status { get; set; }
+        [DataMember(Name="amount", EmitDefaultValue=false)] public string Amount { get; set; }
+        [DataMember(Name="payment_schedule", EmitDefaultValue=false)] public PaymentScheduleMinimalRequest PaymentSchedule { get; set; }
+        [DataMember(Name="fee", EmitDefaultValue=false)] public PaymentSetupFeeRequest Fee { get; set; }
+        [DataMember(Name="custom_fields", EmitDefaultValue=false)] public Dictionary<string, string> CustomFields { get; set; }
+        [DataMember(Name="comments", EmitDefaultValue=false)] public string Comments { get; set; }
+        [DataMember(Name="funding_account", EmitDefaultValue=false)] public FundingAccountSnapshotResponse FundingAccount { get; set; }
+    }
+}
