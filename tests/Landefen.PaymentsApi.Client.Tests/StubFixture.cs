@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Landefen.PaymentsApi.Client.Wrappers;
+using Microsoft.AspNetCore.Builder;
+using PaymentsApiServer;
+using Xunit;
+
+namespace Landefen.PaymentsApi.Client.Tests
+{
+    /// <summary>
+    /// Starts the stand-in payments service in-process on a free loopback port, once for all
+    /// the tests of the "stub" collection.
+    /// </summary>
+    public class StubFixture : IAsyncLifetime
+    {
+        private const string ApiKey = "test-key";
+        private const string Secret = "test-secret";
+        private WebApplication app;
+
+        public string Url { get; private set; }
+
+        /// <summary>
+        /// A new context with the key and secret the stub accepts.
+        /// </summary>
+        public InvocationContext Context()
+        {
+            return new InvocationContext(Secret, apiKey: ApiKey);
+        }
+
+        public async Task InitializeAsync()
+        {
+            app = PaymentsApiServerApp.Create(new[] { "--urls", "http://127.0.0.1:0", "--ApiKey", ApiKey, "--ApiSecret", Secret });
+            await app.StartAsync();
+            Url = app.Urls.First();
+        }
+
+        public async Task DisposeAsync()
+        {
+            await app.DisposeAsync();
+        }
+    }
+
+    [CollectionDefinition("stub")]
+    public class StubCollection : ICollectionFixture<StubFixture>
+    {
+    }
+}
