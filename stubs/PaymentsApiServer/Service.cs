@@ -132,6 +132,7 @@ class Service
     {
         var r = Under(c, FA, "ID_FUNDING_ACCOUNT");
         Update(c, r, b);
+        r.J["account_type"] = AccountType(r.J);
         return Ok(View(r));
     }
 
@@ -142,9 +143,18 @@ class Service
         foreach (var k in new[] { "id", "url", "status", "deleted", "customer", "audit_info" })
             if (r.J[k] is JsonNode n) j[k] = n.DeepClone(); else j.Remove(k);
         r.J = j;
+        j["account_type"] = AccountType(j);
         Touch(c, r);
         return Ok(View(r));
     }
+
+    // The service tells the type of an account by its subtype: cc, checking(s) or savings.
+    static string AccountType(JsonObject j) => Str(j["account_subtype"]) switch
+    {
+        "cc" => "credit",
+        "savings" => "savings",
+        _ => "checking"
+    };
 
     public Reply DeleteFundingAccount(HttpContext c, JsonObject b) => Delete(c, Under(c, FA, "ID_FUNDING_ACCOUNT"));
 
@@ -340,6 +350,7 @@ class Service
         j["id"] = id;
         j["url"] = urlPrefix + id;
         if (j["status"] is null && status != null) j["status"] = status;
+        if (kind == FA) j["account_type"] = AccountType(j);
         if (confirmation) j["confirmation_number"] = Random.Shared.NextInt64(1_000_000_000, 10_000_000_000).ToString();
         j["audit_info"] = new JsonObject { ["create_audit"] = Audit(c), ["update_audit"] = Audit(c) };
         var r = new Rec { Kind = kind, Id = id, Cust = cust, J = j };
