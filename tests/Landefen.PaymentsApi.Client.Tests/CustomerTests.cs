@@ -177,5 +177,16 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal(401, e.Code);
             Assert.False(string.IsNullOrEmpty(e.ErrorResponse.GetErrors()[0].GetMessage()));
         }
+
+        [Fact]
+        public void CallThatGetsNoAnswerEndsWithCodeZero()
+        {
+            // Nothing listens on this port.
+            var e = Assert.Throws<LandefenApiException>(() => new Customer("c1").Get(stub.Context(), null, "http://127.0.0.1:9"));
+
+            Assert.Equal(0, e.Code);
+            Assert.IsType<Client.ApiException>(e.InnerException);
+            Assert.Null(e.ErrorResponse);
+        }
     }
 }
