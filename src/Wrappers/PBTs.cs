@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Landefen.PaymentsApi.Client.Handlers;
 using System.Runtime.Serialization;
 
 namespace Landefen.PaymentsApi.Client.Wrappers
@@ -37,5 +39,51 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         public string GetQueryId() { return QueryId; }
         public string GetIdCustomer() { return idCustomer; }
         public string GetIdCustomerAccount() { return idCustomerAccount; }
+
+        ///<summary>
+        /// Retrieve PBTs: the customer whose enrollments are read
+        ///</summary>
+        public PBTs ForCustomer(string idCustomer)
+        {
+            this.idCustomer = idCustomer;
+            return this;
+        }
+
+        ///<summary>
+        /// Retrieve PBTs: filters by key (id_customer_account); a key's last value is used.
+        ///</summary>
+        public PBTs FindBy(MultiMap<string> filterMap)
+        {
+            // id_customer_account
+            List<string> idCustomerAccountKV = filterMap["id_customer_account"];
+            if (idCustomerAccountKV != null && idCustomerAccountKV.Count > 0)
+                this.idCustomerAccount = idCustomerAccountKV[idCustomerAccountKV.Count - 1];
+
+            return this;
+        }
+
+        // API METHODS
+
+        ///<summary>
+        /// Retrieve the PBT enrollments of a customer
+        ///<param name="invocation_context">The invocation_context object.</param>
+        ///</summary>
+        public PBTs Get(InvocationContext invocation_context, string live_mode = null, string api_end_point = null)
+        {
+            try{
+                WithContext(invocation_context, live_mode, api_end_point);
+
+                RetrievePBTsHandler handler = new RetrievePBTsHandler();
+                return handler.Process(this);
+            }
+            catch (Landefen.PaymentsApi.Client.Client.ApiException ex)
+            {
+                throw LandefenApiException.ConstructFromHttpResponse(ex);
+            }
+            catch (Exception e)
+            {
+                throw new LandefenApiException(e.Message, 0, e);
+            }
+        }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Landefen.PaymentsApi.Client.Handlers;
 using System.Runtime.Serialization;
 
 namespace Landefen.PaymentsApi.Client.Wrappers
@@ -75,6 +77,133 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         {
             ID_PAYMENT_SETUP = iDPAYMENTSETUP;
             Id = ID_PAYMENT_SETUP;
+        }
+
+        ///<summary>
+        /// Create/Get/Update/Delete a PaymentSetup: the customer who owns it
+        ///</summary>
+        public PaymentSetup ForCustomer(string iDCUSTOMER)
+        {
+            ID_CUSTOMER = iDCUSTOMER;
+            return this;
+        }
+
+        ///<summary>
+        /// Create/Update a PaymentSetup: the funding account the payments are made from
+        ///</summary>
+        public PaymentSetup FromAccount(FundingAccount fundingAccount)
+        {
+            this.FundingAccount = fundingAccount;
+            return this;
+        }
+
+        ///<summary>
+        /// Create/Update a PaymentSetup: schedule type and amount; a null argument clears that field
+        ///</summary>
+        public PaymentSetup WithDetails(string paymentSetupScheduleType, string amount)
+        {
+            PaymentSetupScheduleType = paymentSetupScheduleType;
+            Amount = amount;
+            return this;
+        }
+
+        ///<summary>
+        /// Create/Update a PaymentSetup: its schedule (an update sends only the limit amount)
+        ///</summary>
+        public PaymentSetup WithPaymentSchedule(PaymentSchedule paymentSchedule)
+        {
+            this.PaymentSchedule = paymentSchedule;
+            return this;
+        }
+
+        // API METHODS
+
+        ///<summary>
+        /// Create a recurring PaymentSetup
+        ///<param name="invocation_context">The invocation_context object.</param>
+        ///</summary>
+        public PaymentSetup Create(InvocationContext invocation_context, string live_mode = null, string api_end_point = null)
+        {
+            try{
+                WithContext(invocation_context, live_mode, api_end_point);
+
+                CreateRecurringPaymentSetupHandler handler = new CreateRecurringPaymentSetupHandler();
+                return handler.Process(this);
+            }
+            catch (Landefen.PaymentsApi.Client.Client.ApiException ex)
+            {
+                throw LandefenApiException.ConstructFromHttpResponse(ex);
+            }
+            catch (Exception e)
+            {
+                throw new LandefenApiException(e.Message, 0, e);
+            }
+        }
+
+        ///<summary>
+        /// Retrieve a PaymentSetup
+        ///<param name="invocation_context">The invocation_context object.</param>
+        ///</summary>
+        public PaymentSetup Get(InvocationContext invocation_context, string live_mode = null, string api_end_point = null)
+        {
+            try{
+                WithContext(invocation_context, live_mode, api_end_point);
+
+                GetPaymentSetupHandler handler = new GetPaymentSetupHandler();
+                return handler.Process(this);
+            }
+            catch (Landefen.PaymentsApi.Client.Client.ApiException ex)
+            {
+                throw LandefenApiException.ConstructFromHttpResponse(ex);
+            }
+            catch (Exception e)
+            {
+                throw new LandefenApiException(e.Message, 0, e);
+            }
+        }
+
+        ///<summary>
+        /// Update a PaymentSetup
+        ///<param name="invocation_context">The invocation_context object.</param>
+        ///</summary>
+        public PaymentSetup Update(InvocationContext invocation_context, string live_mode = null, string api_end_point = null)
+        {
+            try{
+                WithContext(invocation_context, live_mode, api_end_point);
+
+                UpdatePaymentSetupHandler handler = new UpdatePaymentSetupHandler();
+                return handler.Process(this);
+            }
+            catch (Landefen.PaymentsApi.Client.Client.ApiException ex)
+            {
+                throw LandefenApiException.ConstructFromHttpResponse(ex);
+            }
+            catch (Exception e)
+            {
+                throw new LandefenApiException(e.Message, 0, e);
+            }
+        }
+
+        ///<summary>
+        /// Delete a PaymentSetup: the answer carries id, url, status and deleted
+        ///<param name="invocation_context">The invocation_context object.</param>
+        ///</summary>
+        public PaymentSetup Delete(InvocationContext invocation_context, string live_mode = null, string api_end_point = null)
+        {
+            try{
+                WithContext(invocation_context, live_mode, api_end_point);
+
+                DeletePaymentSetupHandler handler = new DeletePaymentSetupHandler();
+                return handler.Process(this);
+            }
+            catch (Landefen.PaymentsApi.Client.Client.ApiException ex)
+            {
+                throw LandefenApiException.ConstructFromHttpResponse(ex);
+            }
+            catch (Exception e)
+            {
+                throw new LandefenApiException(e.Message, 0, e);
+            }
         }
     }
 }

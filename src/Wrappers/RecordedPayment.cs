@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Landefen.PaymentsApi.Client.Handlers;
 using System.Runtime.Serialization;
 
 namespace Landefen.PaymentsApi.Client.Wrappers
@@ -63,6 +65,73 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         {
             ID_PAYMENT = iDPAYMENT;
             Id = ID_PAYMENT;
+        }
+
+        ///<summary>
+        /// Record a payment: the customer who made it
+        ///</summary>
+        public RecordedPayment ForCustomer(string iDCUSTOMER)
+        {
+            this.Customer = new Customer(iDCUSTOMER);
+            return this;
+        }
+
+        ///<summary>
+        /// Record a payment: its details; a null argument clears that field
+        ///</summary>
+        public RecordedPayment WithDetails(string amount, string paymentDate, string paymentMethod, string paymentReference)
+        {
+            Amount = amount;
+            PaymentDate = paymentDate;
+            PaymentMethod = paymentMethod;
+            PaymentReference = paymentReference;
+            return this;
+        }
+
+        // API METHODS
+
+        ///<summary>
+        /// Record a payment made outside the service
+        ///<param name="invocation_context">The invocation_context object.</param>
+        ///</summary>
+        public RecordedPayment Create(InvocationContext invocation_context, string live_mode = null, string api_end_point = null)
+        {
+            try{
+                WithContext(invocation_context, live_mode, api_end_point);
+
+                RecordPaymentHandler handler = new RecordPaymentHandler();
+                return handler.Process(this);
+            }
+            catch (Landefen.PaymentsApi.Client.Client.ApiException ex)
+            {
+                throw LandefenApiException.ConstructFromHttpResponse(ex);
+            }
+            catch (Exception e)
+            {
+                throw new LandefenApiException(e.Message, 0, e);
+            }
+        }
+
+        ///<summary>
+        /// Delete a recorded payment: the answer has no body, so the result carries only the headers and status
+        ///<param name="invocation_context">The invocation_context object.</param>
+        ///</summary>
+        public RecordedPayment Delete(InvocationContext invocation_context, string live_mode = null, string api_end_point = null)
+        {
+            try{
+                WithContext(invocation_context, live_mode, api_end_point);
+
+                DeleteRecordPaymentHandler handler = new DeleteRecordPaymentHandler();
+                return handler.Process(this);
+            }
+            catch (Landefen.PaymentsApi.Client.Client.ApiException ex)
+            {
+                throw LandefenApiException.ConstructFromHttpResponse(ex);
+            }
+            catch (Exception e)
+            {
+                throw new LandefenApiException(e.Message, 0, e);
+            }
         }
     }
 }
