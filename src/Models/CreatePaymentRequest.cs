@@ -11,6 +11,8 @@ namespace Landefen.PaymentsApi.Client.Models
     {
         [DataMember(Name="payment_amount_type", EmitDefaultValue=false)] public string PaymentAmountType { get; set; }
         [DataMember(Name="amount", EmitDefaultValue=false)] public string Amount { get; set; }
+        [DataMember(Name="payment_method", EmitDefaultValue=false)] public string PaymentMethod { get; set; }
+        [DataMember(Name="payment_schedule_type", EmitDefaultValue=false)] public string PaymentScheduleType { get; set; }
         [DataMember(Name="payment_date", EmitDefaultValue=false)] public string PaymentDate { get; set; }
         [DataMember(Name="payment_request_date", EmitDefaultValue=false)] public string PaymentRequestDate { get; set; }
         [DataMember(Name="card_cvv_number", EmitDefaultValue=false)] public string CardCvvNumber { get; set; }

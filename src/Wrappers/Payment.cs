@@ -477,12 +477,12 @@ namespace Landefen.PaymentsApi.Client.Wrappers
                 json = cfg.ApiClient.Serialize(this.Customer);
                 joCustomerProps = JObject.Parse(json);
                 //replace customer Id with the one that was supplied
-                joCustomerProps.Property("Id").Remove();
-                // Added after the removal so the object holds exactly one "Id" key. Calling Add
+                joCustomerProps.Property("id").Remove();
+                // Added after the removal so the object holds exactly one "id" key. Calling Add
                 // with a duplicate key on a JObject throws.
-                joCustomerProps.Add("Id", ID_CUSTOMER);
+                joCustomerProps.Add("id", ID_CUSTOMER);
             } else {
-                joCustomerProps.Add("Id", ID_CUSTOMER);
+                joCustomerProps.Add("id", ID_CUSTOMER);
             }
 
             //then json to string

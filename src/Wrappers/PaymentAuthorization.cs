@@ -270,12 +270,12 @@ namespace Landefen.PaymentsApi.Client.Wrappers
                 json = cfg.ApiClient.Serialize(this.Customer);
                 joCustomerProps = JObject.Parse(json);
                 //replace customer Id with the one that was supplied
-                joCustomerProps.Property("Id").Remove();
+                joCustomerProps.Property("id").Remove();
                 // Removing first prevents a duplicate key, because JObject.Add rejects an existing
                 // name.
-                joCustomerProps.Add("Id", ID_CUSTOMER);
+                joCustomerProps.Add("id", ID_CUSTOMER);
             } else {
-                joCustomerProps.Add("Id", ID_CUSTOMER);
+                joCustomerProps.Add("id", ID_CUSTOMER);
             }
 
 

@@ -245,6 +245,12 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             if( PaymentScheduleTypeKV != null && PaymentScheduleTypeKV.Count > 0) 
                 this.paymentScheduleType =  PaymentScheduleTypeKV;
 
+            // payment_method[]
+            List<string> PaymentMethodKV = null;
+            PaymentMethodKV = PaymentsFilterMap["payment_method"];
+            if( PaymentMethodKV != null && PaymentMethodKV.Count > 0) 
+                this.paymentMethod =  PaymentMethodKV;
+
             // from_date
             List<string> fromDateKV = null;
             fromDateKV = PaymentsFilterMap["from_date"];
