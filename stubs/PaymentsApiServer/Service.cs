@@ -283,6 +283,7 @@ class Service
         Refs(b);
         SetRef(b, "customer", cu.Id);
         b["source_payment"] = new JsonObject { ["id"] = p.Id, ["url"] = p.J["url"]?.DeepClone() };
+        b["refund_date"] = DateTime.UtcNow.ToString("yyyy-MM-dd");
         return Ok(View(Add(c, RE, cu.Id, b, $"/customers/{cu.Id}/refunds/", "submitted", true)), 201);
     }
 

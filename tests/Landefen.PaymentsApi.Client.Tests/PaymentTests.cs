@@ -191,6 +191,7 @@ namespace Landefen.PaymentsApi.Client.Tests
         {
             string cu = NewCustomer().GetId();
             string payment = Pay(cu, NewAccount(cu), "ach", null, "2030-01-15").GetId();
+            DateTime today = DateTime.UtcNow.Date;
 
             Refund created = new Refund().ForCustomer(cu).ForPayment(payment).WithDetails("10.00").WithReference("r-1")
                 .Create(stub.Context(), null, stub.Url);
@@ -206,6 +207,17 @@ namespace Landefen.PaymentsApi.Client.Tests
             filters.Add("confirmation_number", created.GetConfirmationNumber());
             Refunds found = new Refunds().ForCustomer(cu).FindBy(filters).Get(stub.Context(), null, stub.Url);
             Assert.Equal(created.GetId(), Assert.Single(found.GetList()).GetId());
+
+            Assert.Equal(created.GetId(), Assert.Single(FindByDates(cu, today.AddDays(-1), today.AddDays(1)).GetList()).GetId());
+            Assert.Empty(FindByDates(cu, new DateTime(2000, 1, 1), today.AddDays(-1)).GetList());
+        }
+
+        private Refunds FindByDates(string cu, DateTime from, DateTime to)
+        {
+            var filters = new MultiMap<string>();
+            filters.Add("from_date", from.ToString("yyyy-MM-dd"));
+            filters.Add("to_date", to.ToString("yyyy-MM-dd"));
+            return new Refunds().ForCustomer(cu).FindBy(filters).Get(stub.Context(), null, stub.Url);
         }
 
         [Fact]
