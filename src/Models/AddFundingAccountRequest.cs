@@ -255,7 +255,8 @@ namespace Landefen.PaymentsApi.Client.Models
             {
                 // Starts at 41 and folds each non-null member in as hash * 59 + memberHash, while
                 // a null member is skipped rather than counted as zero. With only the holder name
-                // set and its hash 7, the result is 41 * 59 + 7 = 2426.
+                // set and its hash 7, the result is 41 * 59 + 7 = 2426. CustomFields is folded in key
+                // by key, so dictionaries that Equals finds equal hash alike.
                 int hashCode = 41;
                 if (this.AccountHolderName != null)
                     hashCode = hashCode * 59 + this.AccountHolderName.GetHashCode();
@@ -272,7 +273,8 @@ namespace Landefen.PaymentsApi.Client.Models
                 if (this.AccountHolderType != null)
                     hashCode = hashCode * 59 + this.AccountHolderType.GetHashCode();
                 if (this.CustomFields != null)
-                    hashCode = hashCode * 59 + this.CustomFields.GetHashCode();
+                    foreach (var field in this.CustomFields)
+                        hashCode = hashCode * 59 + field.Key.GetHashCode();
                 if (this.AccountSubtype != null)
                     hashCode = hashCode * 59 + this.AccountSubtype.GetHashCode();
                 if (this.CardCvvNumber != null)

@@ -12,8 +12,7 @@ namespace Landefen.PaymentsApi.Client.Models
     /// Response record for a single payment. Every member is a string or a nested model, and any of
     /// them may be null. Nothing here parses or checks formats such as amounts, dates or the
     /// currency code. Because the class carries [DataContract], Newtonsoft.Json serializes only
-    /// members marked [DataMember], under the snake_case names given there. That includes the four
-    /// private fields.
+    /// members marked [DataMember], under the snake_case names given there.
     /// </summary>
     [DataContract]
     public class PaymentResponse :  IEquatable<PaymentResponse>
@@ -22,22 +21,22 @@ namespace Landefen.PaymentsApi.Client.Models
         /// Gets or Sets Status
         /// </summary>
         [DataMember(Name="status", EmitDefaultValue=false)]
-        private string Status;
+        public string Status { get; set; }
         /// <summary>
         /// Gets or Sets PaymentMethod
         /// </summary>
         [DataMember(Name="payment_method", EmitDefaultValue=false)]
-        private string PaymentMethod;
+        public string PaymentMethod { get; set; }
         /// <summary>
         /// Gets or Sets PaymentAmountType
         /// </summary>
         [DataMember(Name="payment_amount_type", EmitDefaultValue=false)]
-        private string PaymentAmountType;
+        public string PaymentAmountType { get; set; }
         /// <summary>
         /// Gets or Sets PaymentScheduleType
         /// </summary>
         [DataMember(Name="payment_schedule_type", EmitDefaultValue=false)]
-        private string PaymentScheduleType;
+        public string PaymentScheduleType { get; set; }
         /// <summary>
         /// Initializes a new instance of the <see cref="PaymentResponse" /> class.
         /// </summary>
@@ -77,9 +76,6 @@ namespace Landefen.PaymentsApi.Client.Models
             this.Id = id;
             this.Url = url;
             this.Fee = fee;
-            // Status, PaymentMethod, PaymentAmountType and PaymentScheduleType are private fields
-            // with no property. Outside callers can set them only through this constructor and can
-            // see them only through ToString, ToJson or equality.
             this.Status = status;
             this.PaymentMethod = paymentMethod;
             this.ConfirmationNumber = confirmationNumber;
@@ -236,8 +232,7 @@ namespace Landefen.PaymentsApi.Client.Models
         public override string ToString()
         {
             // Each field prints as "  Name: value" on its own line. A null field prints its label
-            // followed by nothing, because StringBuilder.Append ignores a null argument. The
-            // private fields are printed as well.
+            // followed by nothing, because StringBuilder.Append ignores a null argument.
             var sb = new StringBuilder();
             sb.Append("class PaymentResponse {\n");
             sb.Append("  Id: ").Append(Id).Append("\n");
@@ -282,9 +277,8 @@ namespace Landefen.PaymentsApi.Client.Models
         /// <returns>JSON string presentation of the object</returns>
         public virtual string ToJson()
         {
-            // Output is indented and uses the [DataMember] names. Null members are omitted and the
-            // private fields are included. Any JsonConvert.DefaultSettings configured elsewhere in
-            // the process also apply here.
+            // Output is indented and uses the [DataMember] names. Null members are omitted. Any
+            // JsonConvert.DefaultSettings configured elsewhere in the process also apply here.
             return JsonConvert.SerializeObject(this, Formatting.Indented);
         }
 
@@ -312,7 +306,7 @@ namespace Landefen.PaymentsApi.Client.Models
             if (input == null)
                 return false;
 
-            // All twenty-eight fields must match, private ones included. A field matches when both
+            // All twenty-eight fields must match. A field matches when both
             // sides are null or when this side's value Equals the other's, so a null on only one
             // side makes the result false. Strings compare ordinally, so "10" and "10.00" as
             // amounts differ. Nested models rely on their own Equals. CustomFields is compared
@@ -476,7 +470,8 @@ namespace Landefen.PaymentsApi.Client.Models
                 // Start value 41 and multiplier 59 spread the field hashes. With no fields set the
                 // result is 41. With only Id set to a string whose hash is h, it is 41 * 59 + h =
                 // 2419 + h. Null fields are skipped rather than mixed in, so an instance with only
-                // Id = "x" hashes the same as one with only Url = "x".
+                // Id = "x" hashes the same as one with only Url = "x". CustomFields is folded in key by
+                // key, so dictionaries that Equals finds equal hash alike.
                 int hash = 41;
                     // Fields are folded in the same order as in Equals. Reordering these lines
                     // changes every hash value but not which instances collide by equality. String
@@ -495,7 +490,8 @@ namespace Landefen.PaymentsApi.Client.Models
                     if (this.ConfirmationNumber != null)
                     hash = hash * 59 + this.ConfirmationNumber.GetHashCode();
                     if (this.CustomFields != null)
-                    hash = hash * 59 + this.CustomFields.GetHashCode();
+                    foreach (var field in this.CustomFields)
+                    hash = hash * 59 + field.Key.GetHashCode();
                     if (this.CurrencyCode3d != null)
                     hash = hash * 59 + this.CurrencyCode3d.GetHashCode();
                     if (this.PaymentAmountType != null)

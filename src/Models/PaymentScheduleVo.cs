@@ -19,12 +19,12 @@ namespace Landefen.PaymentsApi.Client.Models
         /// Gets or Sets PaymentRecurringType
         /// </summary>
         [DataMember(Name="payment_recurring_type", EmitDefaultValue=false)]
-        private string PaymentRecurringType;
+        public string PaymentRecurringType { get; set; }
         /// <summary>
         /// Gets or Sets PaymentAmountType
         /// </summary>
         [DataMember(Name="payment_amount_type", EmitDefaultValue=false)]
-        private string PaymentAmountType;
+        public string PaymentAmountType { get; set; }
         /// <summary>
         /// Initializes a new instance of the <see cref="PaymentScheduleVo" /> class.
         /// </summary>
@@ -38,9 +38,6 @@ namespace Landefen.PaymentsApi.Client.Models
         /// <param name="paymentDeferDays">PaymentDeferDays.</param>
         public PaymentScheduleVo(string paymentRecurringType = null, string paymentRecurringCount = null, string paymentAmountType = null, string paymentStartDate = null, string paymentEndDate = null, string paymentLimitAmount = null, string paymentPlanId = null, string paymentDeferDays = null)
         {
-            // PaymentRecurringType and PaymentAmountType are private fields without properties.
-            // Callers can set them only through this constructor, yet they still appear in
-            // ToString, ToJson, Equals and GetHashCode.
             this.PaymentRecurringType = paymentRecurringType;
             this.PaymentRecurringCount = paymentRecurringCount;
             this.PaymentAmountType = paymentAmountType;
@@ -90,7 +87,7 @@ namespace Landefen.PaymentsApi.Client.Models
         public override string ToString()
         {
             // Null fields print as their label with an empty value, because StringBuilder.Append
-            // ignores null. Both private fields are printed too.
+            // ignores null.
             var sb = new StringBuilder();
             sb.Append("class PaymentScheduleVo {\n");
             sb.Append("  PaymentRecurringType: ").Append(PaymentRecurringType).Append("\n");
@@ -111,8 +108,7 @@ namespace Landefen.PaymentsApi.Client.Models
         /// <returns>JSON string presentation of the object</returns>
         public virtual string ToJson()
         {
-            // Serialization uses the [DataMember] names, is indented, leaves out null members and
-            // includes both private fields.
+            // Serialization uses the [DataMember] names, is indented and leaves out null members.
             return JsonConvert.SerializeObject(this, Formatting.Indented);
         }
 
@@ -138,7 +134,7 @@ namespace Landefen.PaymentsApi.Client.Models
             if (input == null)
                 return false;
 
-            // All eight fields must match, private ones included. A field matches when both are
+            // All eight fields must match. A field matches when both are
             // null or the strings are equal ordinally, so "3" and "03" as a recurring count are
             // different values.
             return 

@@ -108,7 +108,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumeration
         public new IEnumerator<Contact> GetEnumerator()
         {
-            return (IEnumerator<Contact>) this;
+            yield return this;
         }
         #endregion
     }

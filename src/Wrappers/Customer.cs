@@ -409,7 +409,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumeration
         public new IEnumerator<Customer> GetEnumerator()
         {
-            return (IEnumerator<Customer>) this;
+            yield return this;
         }
         #endregion
     }

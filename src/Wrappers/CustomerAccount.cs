@@ -333,7 +333,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumeration
         public new IEnumerator<CustomerAccount> GetEnumerator()
         {
-            return (IEnumerator<CustomerAccount>) this;
+            yield return this;
         }
         #endregion
     }

@@ -216,7 +216,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumeration
         public new IEnumerator<CustomerAccounts> GetEnumerator()
         {
-            return (IEnumerator<CustomerAccounts>) this;
+            yield return this;
         }
         #endregion
     }

@@ -129,7 +129,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumeration
         public new IEnumerator<CustomerContact> GetEnumerator()
         {
-            return (IEnumerator<CustomerContact>) this;
+            yield return this;
         }
         #endregion
     }

@@ -58,7 +58,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumeration
         public new IEnumerator<CustomerFundingAccountUsage> GetEnumerator()
         {
-            return (IEnumerator<CustomerFundingAccountUsage>) this;
+            yield return this;
         }
         #endregion
     }

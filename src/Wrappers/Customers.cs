@@ -191,7 +191,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         #region Enumeration
         public new IEnumerator<Customers> GetEnumerator()
         {
-            return (IEnumerator<Customers>) this;
+            yield return this;
         }
         #endregion
     }

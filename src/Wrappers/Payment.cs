@@ -640,10 +640,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<Payment> GetEnumerator()
         {
-            // The cast needs this object to implement IEnumerator<Payment>. The class declaration
-            // shown does not list that interface, so the call depends on Base or throws
-            // InvalidCastException.
-            return (IEnumerator<Payment>)this;
+            yield return this;
         }
     }
 }

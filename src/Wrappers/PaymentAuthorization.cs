@@ -414,9 +414,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<PaymentAuthorization> GetEnumerator()
         {
-            // This succeeds only if the runtime type implements IEnumerator<PaymentAuthorization>.
-            // Otherwise it throws InvalidCastException.
-            return (IEnumerator<PaymentAuthorization>)this;
+            yield return this;
         }
     }
 }

@@ -47,10 +47,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         */
         public IEnumerator<PaymentNetworkResponse> GetEnumerator()
         {
-            // This class derives from nothing and does not implement
-            // IEnumerator<PaymentNetworkResponse>, so this cast always throws
-            // InvalidCastException.
-            return (IEnumerator<PaymentNetworkResponse>) this;
+            yield return this;
         }
     }
 }

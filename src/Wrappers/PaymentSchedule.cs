@@ -146,9 +146,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         */
         public IEnumerator<PaymentSchedule> GetEnumerator()
         {
-            // PaymentSchedule implements no enumerator interface, so this cast always throws
-            // InvalidCastException.
-            return (IEnumerator<PaymentSchedule>) this;
+            yield return this;
         }
     }
 }

@@ -350,9 +350,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<Payments> GetEnumerator()
         {
-            // This depends on the runtime type implementing IEnumerator<Payments>. Otherwise it
-            // throws InvalidCastException.
-            return (IEnumerator<Payments>)this;
+            yield return this;
         }
     }
 }

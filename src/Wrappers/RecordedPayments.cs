@@ -94,7 +94,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         new public IEnumerator<RecordedPayments> GetEnumerator()
         {
-            return (IEnumerator<RecordedPayments>)this;
+            yield return this;
         } 
     }
 }

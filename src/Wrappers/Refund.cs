@@ -256,7 +256,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }  
         new public IEnumerator<Refund> GetEnumerator()
         {
-            return (IEnumerator<Refund>)this;
+            yield return this;
         } 
     }
 }

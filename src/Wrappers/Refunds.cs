@@ -188,7 +188,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }  
         new public IEnumerator<Refunds> GetEnumerator()
         {
-            return (IEnumerator<Refunds>)this;
+            yield return this;
         } 
     }
 }

@@ -37,7 +37,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         public string GetTimestamp() { return this.Timestamp; }  
         public IEnumerator<ResourceAudit> GetEnumerator()
         {
-            return (IEnumerator<ResourceAudit>)this;
+            yield return this;
         } 
     }
 }

@@ -302,7 +302,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }  
         new public IEnumerator<SimplePayment> GetEnumerator()
         {
-            return (IEnumerator<SimplePayment>)this;
+            yield return this;
         } 
     }
 }

@@ -41,7 +41,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         public FundingAccount GetFundingAccount() { return this.FundingAccount; }
         public IEnumerator<SourcePayment> GetEnumerator()
         {
-            return (IEnumerator<SourcePayment>)this;
+            yield return this;
         } 
     }
 }

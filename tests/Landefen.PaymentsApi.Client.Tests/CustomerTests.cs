@@ -59,6 +59,9 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal("web", audit.GetChannel());
             Assert.Equal("clerk-7", audit.GetRequestor());
             Assert.Equal("user", audit.GetRequestorType());
+            StubFixture.YieldsItselfOnce(created, created.GetEnumerator());
+            StubFixture.YieldsItselfOnce(account, account.GetEnumerator());
+            StubFixture.YieldsItselfOnce(audit, audit.GetEnumerator());
             Assert.Equal(201, created.GetHttpStatusCode());
             Assert.Equal("client-1", created.GetInvocationContext().GetClientKey());
             Assert.Equal("web", created.GetInvocationContext().GetChannel());
@@ -94,6 +97,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Customers found = new Customers().FindBy(filters).Get(stub.Context(), null, stub.Url);
 
             Assert.Equal(wanted.GetId(), Assert.Single(found.GetList()).GetId());
+            StubFixture.YieldsItselfOnce(found, found.GetEnumerator());
         }
 
         [Fact]
@@ -111,6 +115,8 @@ namespace Landefen.PaymentsApi.Client.Tests
 
             Assert.Equal(customer.GetId(), linked.GetCustomer().GetId());
             Assert.Equal("ada.work@example.com", linked.GetContact().GetValue());
+            StubFixture.YieldsItselfOnce(linked, linked.GetEnumerator());
+            StubFixture.YieldsItselfOnce(linked.GetContact(), linked.GetContact().GetEnumerator());
             Assert.Equal(200, verified.GetHttpStatusCode());
             Assert.Equal(404, e.Code);
         }
@@ -154,6 +160,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal(new[] { "ACC-P1", "ACC-P3" }, first.GetList().Select(a => a.GetAccountNumber()));
             Assert.Equal(new[] { "ACC-P3", "ACC-P4" }, slice.GetList().Select(a => a.GetAccountNumber()));
             Assert.Equal("ACC-P2", Assert.Single(one.GetList()).GetAccountNumber());
+            StubFixture.YieldsItselfOnce(first, first.GetEnumerator());
         }
 
         [Fact]

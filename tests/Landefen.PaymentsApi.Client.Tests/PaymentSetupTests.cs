@@ -52,6 +52,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal("12", created.GetPaymentSchedule().GetPaymentRecurringCount());
             Assert.Equal("2030-01-15", created.GetPaymentSchedule().GetPaymentStartDate());
             Assert.Equal("600.00", created.GetPaymentSchedule().GetPaymentLimitAmount());
+            StubFixture.YieldsItselfOnce(created.GetPaymentSchedule(), created.GetPaymentSchedule().GetEnumerator());
         }
 
         [Fact]

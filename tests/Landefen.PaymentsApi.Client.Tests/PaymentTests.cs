@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Landefen.PaymentsApi.Client.Models;
 using Landefen.PaymentsApi.Client.Wrappers;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace Landefen.PaymentsApi.Client.Tests
@@ -64,6 +66,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal("4B", created.GetCustomFields()["unit"]);
             Assert.Equal("1.50", created.GetFee().GetFeeAmount());
             Assert.False(string.IsNullOrEmpty(created.GetFee().GetId()));
+            StubFixture.YieldsItselfOnce(created, created.GetEnumerator());
 
             var again = stub.Context();
             again.SetIdempotentRequestKey(key);
@@ -73,6 +76,17 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal(created.GetConfirmationNumber(), replayed.GetConfirmationNumber());
             Payments listed = new Payments().ForCustomer(customer.GetId()).Get(stub.Context(), null, stub.Url);
             Assert.Equal(created.GetId(), Assert.Single(listed.GetList()).GetId());
+            StubFixture.YieldsItselfOnce(listed, listed.GetEnumerator());
+        }
+
+        [Fact]
+        public void PaymentAnswersWithTheSameCustomFieldsAreOneHashKey()
+        {
+            const string json = "{\"id\":\"p1\",\"status\":\"scheduled\",\"custom_fields\":{\"unit\":\"4B\"}}";
+
+            var answers = new HashSet<PaymentResponse> { JsonConvert.DeserializeObject<PaymentResponse>(json), JsonConvert.DeserializeObject<PaymentResponse>(json) };
+
+            Assert.Equal("p1", Assert.Single(answers).Id);
         }
 
         [Fact]
@@ -145,6 +159,7 @@ namespace Landefen.PaymentsApi.Client.Tests
 
             Assert.False(string.IsNullOrEmpty(created.GetId()));
             Assert.Equal(("scheduled", "40.00"), (created.GetStatus(), created.GetAmount()));
+            StubFixture.YieldsItselfOnce(created, created.GetEnumerator());
             string cu = created.GetCustomer().GetId();
             Assert.Equal("Grace", new Customer(cu).Get(stub.Context(), null, stub.Url).GetFirstName());
             FundingAccounts accounts = new FundingAccounts().ForCustomer(cu).Get(stub.Context(), null, stub.Url);
@@ -179,6 +194,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.False(string.IsNullOrEmpty(created.GetId()));
             Assert.Equal(("authorized", "60.00", "auth-1"), (created.GetStatus(), created.GetAuthAmount(), created.GetPaymentAuthReference()));
             Assert.Equal(customer.GetId(), created.GetCustomer().GetId());
+            StubFixture.YieldsItselfOnce(created, created.GetEnumerator());
 
             PaymentAuthorization cancelled = new PaymentAuthorization(created.GetId()).WithMemo("no longer needed")
                 .Cancel(stub.Context(), null, stub.Url);
@@ -199,6 +215,8 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.False(string.IsNullOrEmpty(created.GetId()));
             Assert.False(string.IsNullOrEmpty(created.GetConfirmationNumber()));
             Assert.Equal(("submitted", "10.00", payment), (created.GetStatus(), created.GetRefundAmount(), created.GetSourcePayment().GetId()));
+            StubFixture.YieldsItselfOnce(created, created.GetEnumerator());
+            StubFixture.YieldsItselfOnce(created.GetSourcePayment(), created.GetSourcePayment().GetEnumerator());
             Refund got = new Refund(created.GetId()).ForCustomer(cu).Get(stub.Context(), null, stub.Url);
             Assert.Equal((created.GetId(), "10.00", "r-1"), (got.GetId(), got.GetRefundAmount(), got.GetRefundReference()));
 
@@ -207,6 +225,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             filters.Add("confirmation_number", created.GetConfirmationNumber());
             Refunds found = new Refunds().ForCustomer(cu).FindBy(filters).Get(stub.Context(), null, stub.Url);
             Assert.Equal(created.GetId(), Assert.Single(found.GetList()).GetId());
+            StubFixture.YieldsItselfOnce(found, found.GetEnumerator());
 
             Assert.Equal(created.GetId(), Assert.Single(FindByDates(cu, today.AddDays(-1), today.AddDays(1)).GetList()).GetId());
             Assert.Empty(FindByDates(cu, new DateTime(2000, 1, 1), today.AddDays(-1)).GetList());

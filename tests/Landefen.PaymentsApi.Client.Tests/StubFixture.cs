@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Landefen.PaymentsApi.Client.Wrappers;
@@ -26,6 +27,16 @@ namespace Landefen.PaymentsApi.Client.Tests
         public InvocationContext Context()
         {
             return new InvocationContext(Secret, apiKey: ApiKey);
+        }
+
+        /// <summary>
+        /// Checks that a wrapper's own enumerator gives the wrapper itself, once.
+        /// </summary>
+        public static void YieldsItselfOnce<T>(T item, IEnumerator<T> items)
+        {
+            Assert.True(items.MoveNext());
+            Assert.Same(item, items.Current);
+            Assert.False(items.MoveNext());
         }
 
         public async Task InitializeAsync()
