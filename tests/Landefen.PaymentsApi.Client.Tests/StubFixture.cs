@@ -32,7 +32,7 @@ namespace Landefen.PaymentsApi.Client.Tests
         /// <summary>
         /// Checks that a wrapper's own enumerator gives the wrapper itself, once.
         /// </summary>
-        public static void YieldsItselfOnce<T>(T item, IEnumerator<T> items)
+        public static void YieldsItselfOnce<T>(T item, IEnumerator<T> items) where T : class
         {
             Assert.True(items.MoveNext());
             Assert.Same(item, items.Current);
