@@ -43,7 +43,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
             // Yields this instance exactly once, so the object can be walked in a foreach as a
             // one-item sequence.
             for (var i = 0; i < 1; ++i)
-                yield return (Error)this;
+                yield return this;
         }
         }
 }

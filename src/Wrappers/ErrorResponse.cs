@@ -25,7 +25,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
             // Yields this instance exactly once, letting a single response be iterated like a
             // collection.
             for (var i = 0; i < 1; ++i)
-                yield return (ErrorResponse)this;
+                yield return this;
         }
         }
 }

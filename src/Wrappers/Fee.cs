@@ -53,7 +53,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         {
             // Yields this fee exactly once so it can be used where a sequence is expected.
             for (var i = 0; i < 1; ++i)
-                yield return (Fee)this;
+                yield return this;
         }
         }
 }

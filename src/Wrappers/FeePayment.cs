@@ -404,7 +404,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         {
             // Yields this payment exactly once, as a one-item sequence.
             for (var i = 0; i < 1; ++i)
-                yield return (FeePayment)this;
+                yield return this;
         }
         }
 }

@@ -38,7 +38,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         {
             // Yields this refund exactly once, as a one-item sequence.
             for (var i = 0; i < 1; ++i)
-                yield return (FeeRefund)this;
+                yield return this;
         }
         }
 }

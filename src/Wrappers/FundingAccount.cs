@@ -533,7 +533,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         {
             // Yields this account exactly once, as a one-item sequence.
             for (var i = 0; i < 1; ++i)
-                yield return (FundingAccount)this;
+                yield return this;
         }
         }
 }

@@ -297,7 +297,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
         {
             // Yields this result object exactly once, as a one-item sequence.
             for (var i = 0; i < 1; ++i)
-                yield return (FundingAccounts)this;
+                yield return this;
         }
         }
 }
