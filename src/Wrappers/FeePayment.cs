@@ -387,8 +387,8 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 // from the state of this object.
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                RetrieveFeePaymentHandler rv = new RetrieveFeePaymentHandler();
-                return rv.Process(this);
+                RetrieveFeePaymentHandler handler = new RetrieveFeePaymentHandler();
+                return handler.Process(this);
             } catch (ApiException e) {
                 // Service errors become LandefenApiException built from the HTTP response, so
                 // callers only need to catch one exception type.

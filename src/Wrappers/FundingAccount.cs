@@ -415,8 +415,8 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 // this object.
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                AddFundingAccountHandler rv = new AddFundingAccountHandler();
-                return rv.Process(this);
+                AddFundingAccountHandler handler = new AddFundingAccountHandler();
+                return handler.Process(this);
             } catch (ApiException e) {
                 // Service errors are rebuilt from the HTTP response; all other errors are wrapped
                 // below with status 0.
@@ -442,8 +442,8 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 // Delete sends this object, so the ID fields must be set first.
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                DeleteFundingAccountHandler rv = new DeleteFundingAccountHandler();
-                return rv.Process(this);
+                DeleteFundingAccountHandler handler = new DeleteFundingAccountHandler();
+                return handler.Process(this);
             } catch (ApiException e) {
                 throw LandefenApiException.ConstructFromHttpResponse(e);
             } catch (System.Exception e) {
@@ -468,8 +468,8 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 // Same flow as Create, using the get handler.
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                GetFundingAccountHandler rv = new GetFundingAccountHandler();
-                return rv.Process(this);
+                GetFundingAccountHandler handler = new GetFundingAccountHandler();
+                return handler.Process(this);
             } catch (ApiException e) {
                 throw LandefenApiException.ConstructFromHttpResponse(e);
             } catch (System.Exception e) {
@@ -495,8 +495,8 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 // wrapping.
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                ReplaceFundingAccountHandler rv = new ReplaceFundingAccountHandler();
-                return rv.Process(this);
+                ReplaceFundingAccountHandler handler = new ReplaceFundingAccountHandler();
+                return handler.Process(this);
             } catch (ApiException e) {
                 throw LandefenApiException.ConstructFromHttpResponse(e);
             } catch (System.Exception e) {
@@ -520,8 +520,8 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
             try {
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                UpdateFundingAccountHandler rv = new UpdateFundingAccountHandler();
-                return rv.Process(this);
+                UpdateFundingAccountHandler handler = new UpdateFundingAccountHandler();
+                return handler.Process(this);
             } catch (ApiException e) {
                 throw LandefenApiException.ConstructFromHttpResponse(e);
             } catch (System.Exception e) {

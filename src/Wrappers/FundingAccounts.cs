@@ -257,9 +257,9 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
                 // in the handler used.
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                RetrieveFundingAccountsHandler rv =
+                RetrieveFundingAccountsHandler handler =
                     new RetrieveFundingAccountsHandler();
-                return rv.Process(this);
+                return handler.Process(this);
             } catch (ApiException e) {
                 throw LandefenApiException.ConstructFromHttpResponse(e);
             } catch (System.Exception e) {
@@ -282,10 +282,10 @@ namespace Landefen.PaymentsApi.Client.Wrappers {
             try {
                 WithContext(invocation_context ,live_mode, api_end_point);
 
-                RetrieveFundingAccountsPageHandler rv =
+                RetrieveFundingAccountsPageHandler handler =
                     new RetrieveFundingAccountsPageHandler();
                 // The page handler reads QueryId and the index fields set by FindBy.
-                return rv.Process(this);
+                return handler.Process(this);
             } catch (ApiException e) {
                 throw LandefenApiException.ConstructFromHttpResponse(e);
             } catch (System.Exception e) {
