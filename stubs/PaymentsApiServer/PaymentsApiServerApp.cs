@@ -1,5 +1,5 @@
 // Stands in for the payments service, which these machines cannot reach:
-// the app, its signature check, idempotent replays and the route table of DESIGN.md.
+// the app, its signature check, idempotent replays and the routes that the Api classes call.
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
